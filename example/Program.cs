@@ -1,0 +1,2 @@
+foreach (string arg in args)
+	System.Console.WriteLine(MelmeRen.SingleEncode.Encode(arg));
