@@ -18,7 +18,7 @@ namespace MelmeRen
 
 		public static string Encode(string s)
 		{
-			byte [] InputBuffer = Encoding.ASCII.GetBytes( s );
+			byte [] InputBuffer = Encoding.UTF8.GetBytes( s );
 			MemoryStream out_strm = GetEncodeStream( InputBuffer);
 			return Convert.ToBase64String( GetBytesFromStream( out_strm ) );
 		}

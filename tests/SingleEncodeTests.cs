@@ -10,6 +10,7 @@ namespace MelmeRen
 		[InlineData("hello", "wjXeJNI54DzI43fGBPymew==")]
 		[InlineData("", "H3iP5thsMXVJaX+/DAf6Qw==")]
 		[InlineData("longer than one block", "XH/rKmG+xt4CjfZLemwHSBPW0hldknN6UeL6pzr7OjQ=")]
+		[InlineData("caf\u00e9", "sB24lnD+fXMWuI8Zcui8GQ==")]
 		public void EncodesText(string s, string expected)
 		{
 			Assert.Equal(expected, SingleEncode.Encode(s));
