@@ -48,7 +48,7 @@ namespace MelmeRen
 		private static MemoryStream GetEncodeStream(byte[] bytes)
 		{
 			MemoryStream out_strm = new MemoryStream();
-			CryptoStream encode_stream = new CryptoStream( (Stream)out_strm, GetEncoder(), CryptoStreamMode.Write);
+			CryptoStream encode_stream = new CryptoStream( out_strm, GetEncoder(), CryptoStreamMode.Write);
 			encode_stream.Write( bytes, 0, bytes.Length );
 			encode_stream.FlushFinalBlock(); 
 			return out_strm;
